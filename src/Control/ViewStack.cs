@@ -30,7 +30,6 @@ namespace SilverlightApplication1.Control
 
         private string _currentViewName;
         private string _previousViewName;
-        private string _selectedViewName;
 
         private Dictionary<string, UserControl> _viewCache = new Dictionary<string, UserControl>();
         private int _zIndex = 100;
@@ -141,11 +140,11 @@ namespace SilverlightApplication1.Control
 
         public string SelectedViewName
         {
-            get { return   _selectedViewName ; }
+            get { return (string)GetValue(SelectedViewNameProperty); }
 
             set
             {
-                _selectedViewName = value;
+                SetValue(SelectedViewNameProperty, value);
             }
         }
 
