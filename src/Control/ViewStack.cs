@@ -51,6 +51,8 @@ namespace SilverlightApplication1.Control
         {
             Content = LayoutRoot;
             Visibility = Visibility.Visible;
+            // Each ViewStack gets its own list, so markup entries never land in the shared default.
+            Views = new List<ViewInfo>();
         }
         #endregion
 
