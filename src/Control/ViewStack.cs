@@ -7,7 +7,6 @@ using System.Windows.Documents;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using System.Reflection;
-using System.Collections.Generic;
 using SilverlightApplication1.Utils;
 
 namespace SilverlightApplication1.Control
