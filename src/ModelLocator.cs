@@ -11,11 +11,11 @@ namespace SilverlightApplication1
     {
         //数据定义
 
-        private static readonly ModelLocator _instance = new ModelLocator();
-
         /// <summary>
         /// This is the single shared instance that all bindings read from.
         /// </summary>
+        private static readonly ModelLocator _instance = new ModelLocator();
+
         private string _selectedViewName;
 
         //构造
